@@ -63,25 +63,26 @@ namespace LINQBLL
         public bool UpdateBook(TAXI_GUESTBOOK model)
         {
             // SingleOrDefault lets a missing id return false instead of throwing, unlike
-            // GetSingleBook and DeleteBook.
+            // GetSingleBook.
             var entity = taxiContext.TAXI_GUESTBOOK.SingleOrDefault(book => book.I_BOOKID == model.I_BOOKID);
             if (entity == null)
             {
                 return false;
             }
-            entity.V_USERNAME = model.V_USERNAME;
-            entity.V_GENDER = model.V_GENDER;
-            entity.V_QQ = model.V_QQ;
-            entity.V_EMAIL = model.V_EMAIL;
-            entity.V_CONTENT = model.V_CONTENT;
-            entity.D_POSTTIME = model.D_POSTTIME;
+            entity.V_REPLY = model.V_REPLY;
+            entity.I_HASREPLY = model.I_HASREPLY;
+            entity.D_REPLYTIME = model.D_REPLYTIME;
             taxiContext.SubmitChanges();
             return true;
         }
 
         public bool DeleteBook(int id)
         {
-            var entity = taxiContext.TAXI_GUESTBOOK.Single(book => book.I_BOOKID == id);
+            var entity = taxiContext.TAXI_GUESTBOOK.SingleOrDefault(book => book.I_BOOKID == id);
+            if (entity == null)
+            {
+                return false;
+            }
             taxiContext.TAXI_GUESTBOOK.DeleteOnSubmit(entity);
             taxiContext.SubmitChanges();
             return true;
