@@ -45,7 +45,7 @@ namespace LINQ
 
         protected void btn_cancle_Click(object sender, EventArgs e)
         {
-         
+            Response.Redirect("Default.aspx");
         }
     }
 }
