@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Web;
 using System.Web.UI;
 using System.Web.UI.WebControls;
@@ -21,8 +22,14 @@ namespace LINQ
         private void BindData()
         {
             GuestBook guestBook = new GuestBook();
-            rptReplyAndDel.DataSource = guestBook.GetBook();
+            AspNetPager1.RecordCount = guestBook.GetBook().Cast<TAXI_GUESTBOOK>().Count();
+            rptReplyAndDel.DataSource = guestBook.GetBookByPage(AspNetPager1.StartRecordIndex - 1, AspNetPager1.PageSize);
             rptReplyAndDel.DataBind();
+        }
+
+        protected void AspNetPager1_PageChanged(object sender, EventArgs e)
+        {
+            BindData();
         }
 
         protected string FormatString(string str)
