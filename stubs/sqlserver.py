@@ -54,15 +54,15 @@ def parameters(data, pos):
         if kind in (0x26, 0x6F):  # INTN, DATETIMN
             size = data[pos + 1]
             raw, pos = data[pos + 2:pos + 2 + size], pos + 2 + size
-            value = int.from_bytes(raw, 'little', signed=True) if kind == 0x26 else None
+            value = int.from_bytes(raw, 'little', signed=True) if size else None
             if kind == 0x6F and size:
                 days, ticks = struct.unpack('<iI', raw)
                 value = days * TICKS + ticks
-            values.append((name, value if size else None))
+            values.append((name, value))
         elif kind in (0xE7, 0xA7):  # NVARCHAR, VARCHAR in the announced code page
             size, = struct.unpack_from('<H', data, pos + 7)
             raw, pos = data[pos + 9:pos + 9 + size], pos + 9 + (0 if size == 0xFFFF else size)
-            values.append((name, None if size == 0xFFFF else raw.decode('utf-16-le' if kind == 0xE7 else 'gbk')))
+            values.append((name, None if size == 0xFFFF else raw.decode('utf-16-le' if kind == 0xE7 else 'cp936')))
         else:
             raise ValueError('parameter type 0x%02X' % kind)
     return values
@@ -130,25 +130,23 @@ class Connection(socketserver.BaseRequestHandler):
             if statement and (request == 5) != db.in_transaction:
                 db.execute(statement)
             return done(0xFD, 0)
-        rpc = kind == 0x03
-        if rpc:  # sp_executesql: @stmt, @params, then the values
-            pos += 4 if data[pos:pos + 2] == b'\xFF\xFF' else 2 + 2 * struct.unpack_from('<H', data, pos)[0]
-            values = parameters(data, pos + 2)
-            sql, values = values[0][1], dict(values[2:])
-        else:
-            sql, values = data[pos:].decode('utf-16-le'), {}
-        out, status = b'', 0
+        rpc, out, status = kind == 0x03, b'', 0
         try:
+            if rpc:  # sp_executesql: @stmt, @params, then the values
+                pos += 4 if data[pos:pos + 2] == b'\xFF\xFF' else 2 + 2 * struct.unpack_from('<H', data, pos)[0]
+                values = parameters(data, pos + 2)
+                sql, values = values[0][1], dict(values[2:])
+            else:
+                sql, values = data[pos:].decode('utf-16-le'), {}
             statements = rewrite(sql)
             for i, statement in enumerate(statements):
                 cursor = db.execute(statement, values)
-                more = 1 if i < len(statements) - 1 else 0
+                more = int(rpc or i < len(statements) - 1)  # an RPC's statements end in DONEINPROC, then DONEPROC
                 if cursor.description:
                     rows = cursor.fetchall()
-                    out += result([d[0] for d in cursor.description], rows)
-                    out += done(0xFF if rpc else 0xFD, 0x10 | (more or rpc), len(rows), 0xC1)
+                    out += result([d[0] for d in cursor.description], rows) + done(0xFF if rpc else 0xFD, 0x10 | more, len(rows), 0xC1)
                 else:
-                    out += done(0xFF if rpc else 0xFD, 0x10 | (more or rpc), max(cursor.rowcount, 0))
+                    out += done(0xFF if rpc else 0xFD, 0x10 | more, max(cursor.rowcount, 0))
         except (sqlite3.Error, ValueError) as e:
             out, status = out + error(str(e)), 2
         if rpc:
