@@ -52,9 +52,9 @@ namespace Tests
         {
             string html = Get("InsertBook.aspx");
             string content = "你好" + Guid.NewGuid();
-            Assert.Contains("添加成功！", Post("InsertBook.aspx", html, "txt_userName", "张三", "rbl_gender", "女", "txt_content", content, "btn_submit", "提交"));
+            Assert.Contains("添加成功！", Post("InsertBook.aspx", html, "txt_userName", "张三", "rbl_gender", "女", "txt_telphone", "13800138000", "txt_content", content, "btn_submit", "提交"));
             var book = GuestBookTests.Find(content);
-            Assert.Equal(new[] { "张三", "女" }, new[] { book.V_USERNAME, book.V_GENDER });
+            Assert.Equal(new[] { "张三", "女", "13800138000" }, new[] { book.V_USERNAME, book.V_GENDER, book.V_TELPHONE });
             Post("InsertBook.aspx", html, "txt_userName", "", "txt_content", content + "无名", "btn_submit", "提交");
             Assert.Null(GuestBookTests.Find(content + "无名"));
             Assert.Contains("<title>留言列表</title>", Post("InsertBook.aspx", html, "btn_cancle", "取消"));

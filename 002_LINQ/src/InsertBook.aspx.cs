@@ -29,6 +29,7 @@ namespace LINQ
                 insertBook.V_GENDER = rbl_gender.SelectedValue.ToString();
                 insertBook.V_QQ = txt_qq.Text;
                 insertBook.V_EMAIL = txt_e_mail.Text;
+                insertBook.V_TELPHONE = txt_telphone.Text;
                 insertBook.V_CONTENT = txt_content.Text;
                 insertBook.D_POSTTIME = System.DateTime.Now;
 

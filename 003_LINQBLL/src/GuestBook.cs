@@ -53,6 +53,7 @@ namespace LINQBLL
             entity.V_GENDER = model.V_GENDER;
             entity.V_QQ = model.V_QQ;
             entity.V_EMAIL = model.V_EMAIL;
+            entity.V_TELPHONE = model.V_TELPHONE;
             entity.V_CONTENT = model.V_CONTENT;
             entity.D_POSTTIME = model.D_POSTTIME;
             taxiContext.TAXI_GUESTBOOK.InsertOnSubmit(entity);
