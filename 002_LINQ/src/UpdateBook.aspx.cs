@@ -14,9 +14,15 @@ namespace LINQ
             if (!IsPostBack)
             {
                 lbl_message.Visible = false;
-                string id = Request.QueryString["ID"].ToString();
+                string id = Request.QueryString["ID"];
                 GuestBook guestbook = new GuestBook();
                 TAXI_GUESTBOOK selectBook = guestbook.GetSingleBook(Convert.ToInt32(id));
+                if (selectBook == null)
+                {
+                    lbl_message.Text = "该留言不存在！";
+                    lbl_message.Visible = true;
+                    return;
+                }
                 lbl_userName.Text = HttpUtility.HtmlEncode(selectBook.V_USERNAME);
                 lbl_gender.Text = HttpUtility.HtmlEncode(selectBook.V_GENDER);
                 lbl_e_mail.Text = HttpUtility.HtmlEncode(selectBook.V_EMAIL);
@@ -32,7 +38,7 @@ namespace LINQ
         {
             if (this.Page.IsValid)
             {
-                string id = Request.QueryString["ID"].ToString();
+                string id = Request.QueryString["ID"];
                 string reply = txt_reply.Text;
 
                 //传入修改值

@@ -25,8 +25,8 @@ namespace LINQBLL
 
         public TAXI_GUESTBOOK GetSingleBook(int id)
         {
-            // Single throws when no entry or more than one entry has this id.
-            TAXI_GUESTBOOK entity = taxiContext.TAXI_GUESTBOOK.Single(book => book.I_BOOKID == id);
+            // SingleOrDefault returns null when no entry has this id.
+            TAXI_GUESTBOOK entity = taxiContext.TAXI_GUESTBOOK.SingleOrDefault(book => book.I_BOOKID == id);
             return entity;
         }
 
@@ -63,8 +63,7 @@ namespace LINQBLL
 
         public bool UpdateBook(TAXI_GUESTBOOK model)
         {
-            // SingleOrDefault lets a missing id return false instead of throwing, unlike
-            // GetSingleBook.
+            // SingleOrDefault lets a missing id return false instead of throwing.
             var entity = taxiContext.TAXI_GUESTBOOK.SingleOrDefault(book => book.I_BOOKID == model.I_BOOKID);
             if (entity == null)
             {
