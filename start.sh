@@ -6,9 +6,9 @@ mkdir -p run
 for pid in run/*.pid; do [ -f "$pid" ] && kill $(cat "$pid") 2>/dev/null; rm -f "$pid"; done
 [ "$1" = stop ] && exit 0
 [ "$1" = test ] && rm -f run/Taxi.db
-dotnet build 002_LINQ/src -nologo -v q || exit 1
-python3 stubs/sqlserver.py 1433 run/Taxi.db 001_LINQDAL/src/Taxi.sql > run/sqlserver.log 2>&1 & echo $! > run/sqlserver.pid
-fastcgi-mono-server4 /applications=/:"$PWD/002_LINQ/src" /socket=tcp:127.0.0.1:9000 > run/fastcgi.log 2>&1 & echo $! > run/fastcgi.pid
+dotnet build LINQ -nologo -v q || exit 1
+python3 stubs/sqlserver.py 1433 run/Taxi.db LinqDAL/Taxi.sql > run/sqlserver.log 2>&1 & echo $! > run/sqlserver.pid
+fastcgi-mono-server4 /applications=/:"$PWD/LINQ" /socket=tcp:127.0.0.1:9000 > run/fastcgi.log 2>&1 & echo $! > run/fastcgi.pid
 nginx -c "$PWD/nginx.conf" -p "$PWD/run" || exit 1
 for i in $(seq 60); do curl -sf -o /dev/null http://127.0.0.1:8080/Default.aspx && break; sleep 2; done
 [ "$1" = test ] || exit 0
