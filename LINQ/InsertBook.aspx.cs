@@ -26,7 +26,7 @@ namespace LINQ
 
                 //实体类字段赋值
                 insertBook.V_USERNAME = txt_userName.Text;
-                insertBook.V_GENDER = rbl_gender.SelectedValue.ToString();
+                insertBook.V_GENDER = rbl_gender.SelectedValue;
                 insertBook.V_QQ = txt_qq.Text;
                 insertBook.V_EMAIL = txt_e_mail.Text;
                 insertBook.V_TELPHONE = txt_telphone.Text;
